@@ -34,4 +34,15 @@ public class Save : MonoBehaviour
 		string[] tokens = str.Split (":".ToCharArray());
 		return (GameObject) Instantiate(domino, vector3fromString (tokens[0]), Quaternion.Euler (vector3fromString(tokens[1])));
 	}
+
+	public void saveDominos(string path)
+	{
+		System.IO.File.WriteAllText(path, string.Concat(pd.dominos.ConvertAll(dominoToString)));
+	}
+
+	public void loadDominos(string path)
+	{
+		foreach (string line in System.IO.File.ReadAllLines(path))
+			pd.dominos.Add(stringToDomino(line));
+	}
 }
