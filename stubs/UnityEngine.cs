@@ -1,4 +1,4 @@
-// A plain stand-in for the Unity engine, only what the scripts and the start call: no rotation maths, no collisions.
+// A plain stand-in for Unity: only what the scripts and the start call; no rotation maths, no collisions.
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -74,9 +74,9 @@ namespace UnityEngine
 		// Runs Start or Update on every component.
 		public static void Run(string method)
 		{
-			foreach (var g in scene.ToArray())
-				foreach (var c in g.components)
-					c.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(c, null);
+			foreach (var gameObject in scene.ToArray())
+				foreach (var component in gameObject.components)
+					component.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(component, null);
 		}
 	}
 
@@ -126,7 +126,7 @@ namespace UnityEngine
 	{
 		public static Camera main;
 
-		public Ray ScreenPointToRay(Vector3 p) => new Ray { origin = new Vector3(transform.position.x + p.x / 20 - 20, 0, transform.position.z + p.y / 20 - 15) };
+		public Ray ScreenPointToRay(Vector3 pixel) => new Ray { origin = new Vector3(transform.position.x + pixel.x / 20 - 20, 0, transform.position.z + pixel.y / 20 - 15) };
 	}
 
 	public struct Ray { public Vector3 origin; }
