@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -16,12 +17,12 @@ public class Save : MonoBehaviour
 	Vector3 vector3fromString(string str)
 	{
 		string[] tokens = str.Split(",".ToCharArray());
-		return new Vector3(Convert.ToSingle(tokens[0]), Convert.ToSingle(tokens[1]), Convert.ToSingle(tokens[2]));
+		return new Vector3(float.Parse(tokens[0], CultureInfo.InvariantCulture), float.Parse(tokens[1], CultureInfo.InvariantCulture), float.Parse(tokens[2], CultureInfo.InvariantCulture));
 	}
 
 	string vector3toString(Vector3 v)
 	{
-		return v.x + "," + v.y + "," + v.z;
+		return FormattableString.Invariant($"{v.x},{v.y},{v.z}");
 	}
 
 	string dominoToString(GameObject domino)
