@@ -38,7 +38,7 @@ public class PlaceDominos : MonoBehaviour {
 		}
 		if (started) {
 			if (Input.GetMouseButtonDown(0)) {
-				var clone = (GameObject)Instantiate(projectile, transform.position, new Quaternion(0,0,0,0));
+				var clone = Instantiate(projectile, transform.position, new Quaternion(0,0,0,0));
 				clone.GetComponent<Rigidbody>().velocity = velocity * transform.forward;
 
 			}
@@ -57,7 +57,7 @@ public class PlaceDominos : MonoBehaviour {
 		}
 
 		if (Input.GetMouseButtonDown (0)) {
-			dominos.Add((GameObject)Instantiate(domino, blueDomino.transform.position, blueDomino.transform.rotation));
+			dominos.Add(Instantiate(domino, blueDomino.transform.position, blueDomino.transform.rotation));
 		}
 
 		if (Input.GetKeyDown(KeyCode.R) || Input.GetKeyDown(KeyCode.T)) {

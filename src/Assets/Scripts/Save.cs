@@ -33,7 +33,7 @@ public class Save : MonoBehaviour
 	GameObject stringToDomino(string str)
 	{
 		string[] tokens = str.Split (":".ToCharArray());
-		return (GameObject) Instantiate(domino, vector3fromString (tokens[0]), Quaternion.Euler (vector3fromString(tokens[1])));
+		return Instantiate(domino, vector3fromString (tokens[0]), Quaternion.Euler (vector3fromString(tokens[1])));
 	}
 
 	public void saveDominos(string path)
