@@ -21,10 +21,10 @@ public class PlaceDominos : MonoBehaviour {
 		dominos = new List<GameObject>();
 	}
 
-	void replace(GameObject a, GameObject b)
+	void replace(GameObject placed, GameObject prefab)
 	{
-		Instantiate (b, a.transform.position, a.transform.rotation);
-		Destroy (a);
+		Instantiate (prefab, placed.transform.position, placed.transform.rotation);
+		Destroy (placed);
 	}
 	
 	// Update is called once per frame
